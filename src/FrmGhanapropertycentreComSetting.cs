@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using Obsalin.Extensions;
 using Sunny.UI;
 
 namespace Obsalin
@@ -89,6 +90,54 @@ namespace Obsalin
         {
             if (SdhInit)
                 SetFilterPhoneInitial();
+        }
+
+        private void Username_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit)
+                Session.Cfg.Username = Username.Text;
+        }
+
+        private void IntervalListMin_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit && int.TryParse(IntervalListMin.Text, out int value))
+                Session.Cfg.IntervalListMin = value;
+        }
+
+        private void IntervalListMax_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit && int.TryParse(IntervalListMax.Text, out int value))
+                Session.Cfg.IntervalListMax = value;
+        }
+
+        private void IntervalNextPageMin_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit && int.TryParse(IntervalNextPageMin.Text, out int value))
+                Session.Cfg.IntervalNextPageMin = value;
+        }
+
+        private void IntervalNextPageMax_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit && int.TryParse(IntervalNextPageMax.Text, out int value))
+                Session.Cfg.IntervalNextPageMax = value;
+        }
+
+        private void IntervalDetailMin_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit && int.TryParse(IntervalDetailMin.Text, out int value))
+                Session.Cfg.IntervalDetailMin = value;
+        }
+
+        private void IntervalDetailMax_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit && int.TryParse(IntervalDetailMax.Text, out int value))
+                Session.Cfg.IntervalDetailMax = value;
+        }
+
+        private void FilterUrls_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit)
+                Session.Cfg.FilterUrls = FilterUrls.Text;
         }
 
         public void SetCfg(AppSettings cfg)

@@ -149,4 +149,12 @@ namespace Obsalin
         public GhanapropertycentreComShowroomAddress showroom_address { get => showroomAddress; set => showroomAddress = value; }
         public string verification_status { get => verificationStatus; set => verificationStatus = value; }
     }
+
+    public class GhanapropertycentreComUserImages
+    {
+    }
+
+    public class GhanapropertycentreComShowroomAddress
+    {
+    }
 }

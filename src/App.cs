@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public static class App
+    {
+        public static List<Form> TranslateForms = new List<Form>();
+
+        public static void Debug(string message, string category)
+        {
+            Console.Error.WriteLine(category + ": " + message);
+        }
+    }
+}
