@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
@@ -32,12 +33,16 @@ namespace Obsalin
 
         /// <summary>
         /// WebView2 answers WM_PAINT with user32's BeginPaint and EndPaint, which Mono does not have;
-        /// DefWndProc validates the window the same way on Windows and under Mono.
+        /// here the pane is cleared and DefWndProc validates it, on Windows and under Mono alike.
         /// </summary>
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == 0x000F)
+            {
+                using (Graphics g = CreateGraphics())
+                    g.Clear(BackColor);
                 DefWndProc(ref m);
+            }
             else
                 base.WndProc(ref m);
         }
