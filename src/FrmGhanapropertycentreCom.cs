@@ -108,7 +108,7 @@ namespace Obsalin
             }
 
             Waiting.Visible = true;
-            TimerWaiting.Interval = Rnd.Next(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax + 1) * 1000;
+            TimerWaiting.Interval = Math.Max(1, Rnd.Next(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax + 1) * 1000);
             TimerWaiting.Start();
         }
 
@@ -179,7 +179,7 @@ namespace Obsalin
             timerSaveSetting.Enabled = false;
             timerSaveToDb.Enabled = false;
             // LastUpdate is set before SaveSession so the saved session records the stop time.
-            Session.LastUpdate = DateTime.Now;
+            Session.LastUpdate = DateTime.UtcNow;
             SaveSession(false);
         }
 

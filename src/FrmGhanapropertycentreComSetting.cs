@@ -176,7 +176,7 @@ namespace Obsalin
             this.LblOptions.Text = lg.Options;
             this.IsSaveOnlyHasPhone.Text = lg.IsSaveOnlyHasPhone;
             this.LblInterval.Text = lg.Interval;
-            this.LblIntervalList.Text = lg.GetDetail;
+            this.LblIntervalList.Text = lg.GetList;
             this.LblIntervalNextPage.Text = lg.NextPage;
             this.LblIntervalDetail.Text = lg.GetDetail;
             this.LblSecond1.Text = lg.Seconds;

@@ -44,7 +44,7 @@ namespace Obsalin.Tests
         [Fact]
         public void SavedRunContinuesToTheEnd()
         {
-            var session = new AppSession("", "", new AppSettings { IntervalDetailMin = 1, IntervalDetailMax = 1 });
+            var session = new AppSession("", "", new AppSettings { IntervalDetailMin = 0, IntervalDetailMax = 0 });
             session.LastProcess = Module1.SERT("⒰⒒⒃⒳⒒⒃⒖⒞⒛", 1584276727);
             session.Targets.Add(new LeadTarget { Url = User("a.json", "Kofi Mensah", "0244123456") });
             session.Targets.Add(new LeadTarget { Url = User("b.json", "No Phone", "") });
