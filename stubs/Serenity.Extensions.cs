@@ -1,5 +1,5 @@
 // Stand-in for the Serenity.Extensions namespace, which no package registry here serves.
-// FrmGhanapropertycentreComSetting.2.cs names it in a using directive and calls nothing in it.
+// FrmGhanapropertycentreComSetting.TextValues.cs names it in a using directive and calls nothing in it.
 namespace Serenity.Extensions
 {
 }
