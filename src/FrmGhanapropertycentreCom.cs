@@ -153,10 +153,9 @@ namespace Obsalin
         {
             if (string.IsNullOrEmpty(Session.Cfg.FilterUrls) == false)
             {
-                var userInput = Session.Cfg.FilterUrls;
                 // StringSplitOptions.None keeps empty entries, so two adjacent separators yield an
                 // empty URL between them.
-                var urls = userInput.Split(new string[] { Module1.SERT("백", 1629142093) }, StringSplitOptions.None);
+                var urls = Session.Cfg.FilterUrls.Split(new string[] { Module1.SERT("백", 1629142093) }, StringSplitOptions.None);
                 Browser.InitFilterUrl(urls, CoreWebView2WebResourceContext.All);
             }
         }
