@@ -187,8 +187,7 @@ namespace Obsalin
         }
         public void SetFilterPhoneInitial()
         {
-            string t = "⠮⠳⠷⠽⡽⡽".SERT(378611717);
-            string t2 = t;
+            string info = "⠮⠳⠷⠽⡽⡽".SERT(378611717);
 
             try
             {
@@ -198,16 +197,16 @@ namespace Obsalin
 
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    string f_arr = PhoneFormat.Text.GetBetween("컍".SERT(968019685), "呜".SERT(973689973));
+                    string formatPrefix = PhoneFormat.Text.GetBetween("컍".SERT(968019685), "呜".SERT(973689973));
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
                         var phones = FilterPhoneInitial.Text.Split("䚓".SERT(946554536), StringSplitOptions.None);
                         var _list = new List<string>();
                         foreach (string _p in phones)
                         {
-                            _list.Add(f_arr + _p + "䨫䨫".SERT(2050643));
+                            _list.Add(formatPrefix + _p + "䨫䨫".SERT(2050643));
                         }
-                        t2 = string.Join("\uF0FB\uF0F7".SERT(940634327), _list);
+                        info = string.Join("\uF0FB\uF0F7".SERT(940634327), _list);
                     }
                 }
             }
@@ -216,7 +215,7 @@ namespace Obsalin
                 App.Debug("".SERT(1042047928) + ex.Message, "ᢝᢪᢪᢷᢪ".SERT(22419672));
             }
 
-            FilterPhoneInitialInfo.Text = t2 + "䜴䜺".SERT(1677084442) + Sunny.UI.BaseConfig<Translations>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = info + "䜴䜺".SERT(1677084442) + Sunny.UI.BaseConfig<Translations>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
